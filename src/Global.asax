@@ -1,0 +1,1 @@
+<%@ Application Inherits="IgniteUIHTMLEditorExample.MvcApplication" Language="C#" %>
