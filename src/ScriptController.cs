@@ -72,7 +72,7 @@ namespace IgniteUIHTMLEditorExample.Controllers
             // checklist and differs only in ID and name.
             for (int i = 1; i < 6; i++)
             {
-                CRMScript scrip = new CRMScript
+                CRMScript script = new CRMScript
                 {
                     ID = i,
                     Name = "Test Script Name " + i,
@@ -98,7 +98,7 @@ namespace IgniteUIHTMLEditorExample.Controllers
                         "                        &lt;/HTML&gt;",
                     CheckList = "a,b,c"
                 };
-                sl.Add(scrip);
+                sl.Add(script);
             }
 
             return sl;
