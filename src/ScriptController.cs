@@ -27,12 +27,12 @@ namespace IgniteUIHTMLEditorExample.Controllers
         {
             // The list is rebuilt on every request, so edits made in the editor are never kept
             // between calls.
-            List<CRMScript> sl = GetAllScripts();
+            List<CRMScript> scriptList = GetAllScripts();
 
-            if (sl != null)
+            if (scriptList != null)
             {
                 // Only IDs 1 to 5 exist; any other id yields null here and a failure reply.
-                CRMScript script = sl.FirstOrDefault(s => s.ID == id);
+                CRMScript script = scriptList.FirstOrDefault(s => s.ID == id);
                 if (script != null)
                 {
                     string scriptToEncode = script.Script;
@@ -66,7 +66,7 @@ namespace IgniteUIHTMLEditorExample.Controllers
         /// </summary>
         private List<CRMScript> GetAllScripts()
         {
-            List<CRMScript> sl = new List<CRMScript>();
+            List<CRMScript> scriptList = new List<CRMScript>();
 
             // Builds five scripts with IDs 1 to 5; every one shares the same description, body and
             // checklist and differs only in ID and name.
@@ -98,10 +98,10 @@ namespace IgniteUIHTMLEditorExample.Controllers
                         "                        &lt;/HTML&gt;",
                     CheckList = "a,b,c"
                 };
-                sl.Add(script);
+                scriptList.Add(script);
             }
 
-            return sl;
+            return scriptList;
         }
     }
 }
